@@ -75,8 +75,9 @@ namespace rovidhosszu
         #endregion
         private void button_ok_Click(object sender, EventArgs e)
         {
-            // Hide ends ShowDialog for the caller. The caller makes a new dialog for each answer.
-            Hide();
+            // Close ends ShowDialog for the caller and enables its window again, under Mono too
+            // (Hide there leaves it disabled). The caller makes a new dialog for each answer.
+            Close();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
