@@ -73,7 +73,7 @@ namespace rovidhosszu
             l.DoDragDrop(l.Text, DragDropEffects.All); //ha odaviszi, átadjuk neki
         }
 
-        private void labl_részek_DragOver(object sender, DragEventArgs e)
+        private void label_részek_DragOver(object sender, DragEventArgs e)
         {
             // Without setting an effect here, the gap refuses the drop.
             e.Effect = DragDropEffects.Move; //mozgatható ide, de csak áttenni... nem ám bemásolni
@@ -214,7 +214,7 @@ namespace rovidhosszu
                     label_részek[i].BorderStyle = BorderStyle.FixedSingle;
                     label_részek[i].BackColor = Color.White;
                     label_részek[i].AllowDrop = true;
-                    label_részek[i].DragOver += new DragEventHandler(labl_részek_DragOver);
+                    label_részek[i].DragOver += new DragEventHandler(label_részek_DragOver);
                     label_részek[i].DragDrop += new DragEventHandler(label_részek_DragDrop);
 
 
