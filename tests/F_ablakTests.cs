@@ -24,14 +24,14 @@ namespace rovidhosszu.Tests
         }
     }
 
-    public class JobTests : IDisposable
+    public class FőablakTests : IDisposable
     {
         static readonly string[] Biztatások = { "Sajnos, ez nem jó!", "Sajnálom, de ezt nem fogadhatom el!", "Kérlek, próbáld meg újra!",
             "Az az igazság, hogy ez nem jó!", "Hát, ez bizony nem sikerült!", "Gondold át még egyszer, kérlek!" };
 
         readonly Form_főablak ablak = new Form_főablak();
 
-        public JobTests()
+        public FőablakTests()
         {
             ablak.Show(); // Load: reads felb.srt and shows the first sentence
         }
@@ -97,7 +97,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job1_start_shows_a_sentence_of_the_file_with_empty_gaps()
+        public void Start_shows_a_sentence_of_the_file_with_empty_gaps()
         {
             var mondatok = File.ReadAllLines(Path.Combine(Application.StartupPath, "felb.srt")).Where((l, i) => i % 3 == 2);
             Assert.Equal("Dratetec - Rövid vagy hosszú?", ablak.Text);
@@ -108,7 +108,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job2_dropping_a_word_on_a_gap_puts_it_there()
+        public void Dropping_a_word_on_a_gap_puts_it_there()
         {
             string szó = Tárolók[1].Text;
             Ejt(Részek[3], szó);
@@ -117,7 +117,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job3_right_answer_praises_and_gives_a_new_sentence()
+        public void Right_answer_praises_and_gives_a_new_sentence()
         {
             string előtte = Mondat;
             string üzenet = Ellenőriz((string)Részek[1].Tag, (string)Részek[3].Tag);
@@ -127,7 +127,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job3_wrong_answer_encourages_and_keeps_the_sentence()
+        public void Wrong_answer_encourages_and_keeps_the_sentence()
         {
             string előtte = FixRész;
             Assert.Contains(Ellenőriz((string)Részek[3].Tag, (string)Részek[1].Tag), Biztatások);
@@ -135,7 +135,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job4_new_shows_all_50_sentences_then_starts_a_new_round()
+        public void New_shows_all_50_sentences_then_starts_a_new_round()
         {
             var látott = new[] { Mondat }.ToList();
             for (int i = 1; i < 50; i++)
@@ -149,7 +149,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job5_exit_ends_the_program()
+        public void Exit_ends_the_program()
         {
             // As Main runs it: Kilép must end Application.Run. The timer only ends a run that Kilép left going.
             var főablak = new Form_főablak();
@@ -168,7 +168,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job6_help_opens_the_help_window_with_its_title()
+        public void Help_opens_the_help_window_with_its_title()
         {
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "sugo.mht")));
             string cím = null;
@@ -182,7 +182,7 @@ namespace rovidhosszu.Tests
         }
 
         [Fact]
-        public void Job7_about_box_shows_the_name_and_closes_on_ok()
+        public void About_box_shows_the_name_and_closes_on_ok()
         {
             string[] szövegek = null;
             form_névjegy doboz = null;
