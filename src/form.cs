@@ -42,6 +42,10 @@ namespace rovidhosszu
         /// </summary>
         Label label_felirat = new Label();
         Label[] label_tároló = new Label[2];
+        /// <summary>
+        /// Made once, so the left/right choice does not repeat the seed of the sentence pick.
+        /// </summary>
+        Random véletlen = new Random();
 
         private System.ComponentModel.IContainer components = null;
 #endregion
@@ -75,8 +79,9 @@ namespace rovidhosszu
 
         private void label_részek_DragOver(object sender, DragEventArgs e)
         {
-            // Without setting an effect here, the gap refuses the drop.
-            e.Effect = DragDropEffects.Move; //mozgatható ide, de csak áttenni... nem ám bemásolni
+            // Without setting an effect here, the gap refuses the drop. Only a word (text) is
+            // taken, so a file or picture from another program is refused.
+            e.Effect = e.Data.GetDataPresent(DataFormats.Text) ? DragDropEffects.Move : DragDropEffects.None; //mozgatható ide, de csak áttenni... nem ám bemásolni
         }
 
         private void label_részek_DragDrop(object sender, DragEventArgs e)
@@ -187,7 +192,7 @@ namespace rovidhosszu
         {
             // Half the time the first word goes on the left. Otherwise the earlier word would
             // always be on the left and give the answer away.
-            Random r = new Random();//fele-fele eséllyel rendezzük el a keveréket, hogy ne legyen nyert: 1. jó
+            Random r = véletlen;//fele-fele eséllyel rendezzük el a keveréket, hogy ne legyen nyert: 1. jó
             if (r.Next(2) == 0)
             {
                 // Centres the boxes at one third and two thirds of the window width.
@@ -284,6 +289,8 @@ namespace rovidhosszu
                 }
                 hossz += label_részek[i].Width;
             } //ciklus vége
+            // The gaps are widened to the same width below, which adds their difference to the row.
+            hossz += Math.Abs(label_részek[1].Width - label_részek[3].Width);
             // Centres the whole sentence. Example: a 1000-pixel window and parts 500 pixels wide
             // in total give Left = 500 - 250 = 250.
             label_részek[0].Left = System.Convert.ToInt16(this.Width / 2 - hossz / 2) ; //ez beállítja a legelsőt, majd ráaggatjuk mesterségesen a többit
@@ -322,7 +329,8 @@ namespace rovidhosszu
         private void sorokbetöltése()
         {
             System.IO.StreamReader s;
-            if (!(System.IO.File.Exists(Application.StartupPath + "\\felb.srt"))) MessageBox.Show("Ismeretlen hiba");
+            // Without the sentences the exercise cannot run, so the program ends after the message.
+            if (!(System.IO.File.Exists(Application.StartupPath + "\\felb.srt"))) { MessageBox.Show("Ismeretlen hiba"); Environment.Exit(1); }
             s = System.IO.File.OpenText(Application.StartupPath + "\\felb.srt"); //szöveges fájlként megnyitjuk. Mert ez a feladat csak ezt írja elő....
             // Reads 50 entries of three lines each: two words and then the sentence.
             for (int i = 0; i < sorok.Length; i++)

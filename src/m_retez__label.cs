@@ -35,13 +35,16 @@ namespace rovidhosszu
             int i;
             String szoveg = Text;
             // Grows the font one point at a time until the text is 70% of the label height or 80%
-            // of its width, so the last font made is already one step too large.
-            for (i = 4; ((f.Height < (Height * 0.7)) && (CreateGraphics().MeasureString(szoveg, f).Width < (Width * 0.8))); i++) f = new Font("Times New Roman", i);
+            // of its width, so the last font made is already one step too large, and i is one past
+            // it. One Graphics measures every step and is released after the loop, like each
+            // font that a larger one replaces.
+            using (Graphics g = CreateGraphics())
+                for (i = 4; ((f.Height < (Height * 0.7)) && (g.MeasureString(szoveg, f).Width < (Width * 0.8))); i++) { f.Dispose(); f = new Font("Times New Roman", i); }
             //végül még egyet vissza kell léptetni:
-            i--;
+            i -= 2;
             // Uses the last size that still fitted. The loop re-measures on every resize and text
             // change, so the fit holds as the label changes.
-            f = new Font("Times New Roman", i); Font = f;
+            f.Dispose(); f = new Font("Times New Roman", i); Font = f;
         }
     }
 }
